@@ -74,6 +74,8 @@ namespace WindowsFormsApp1
                     double operando1 = Convert.ToDouble(operandos[i - 1]);
                     double result = operando1 / 100;
                     operandos[i - 1] = result.ToString();
+                    operandos.RemoveAt(i);
+                    i--;
                 }
                 else if (operandos[i] == "^")
                 {
@@ -81,6 +83,8 @@ namespace WindowsFormsApp1
                     double operando1 = Convert.ToDouble(operandos[i - 1]);
                     double result = operando1 * operando1;
                     operandos[i - 1] = result.ToString();
+                    operandos.RemoveAt(i);
+                    i--;
                 }
                 else if (operandos[i] == "√(")
                 {

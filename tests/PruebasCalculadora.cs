@@ -26,6 +26,15 @@ public class PruebasCalculadora
     }
 
     [Fact]
+    public void ReglasDelEvaluador()
+    {
+        Assert.Equal("0.5", Pulsar("50%", "="));
+        Assert.Equal("10", Pulsar("3^+1", "="));
+        Assert.Equal("200.1", Pulsar("200+10%", "="));
+        Assert.Equal("7", Pulsar("-2*-3+1", "="));
+    }
+
+    [Fact]
     public void TrigonometriaEnGrados()
     {
         Assert.Equal("0.5", Pulsar("", "sin(", "3", "0", ")", "="));
