@@ -34,6 +34,11 @@ namespace WindowsFormsApp1
                     // Signo negativo al principio del operando o después de un operador
                     operando += caracter;
                 }
+                else if (caracter == '(' && i > 0 && expresion[i - 1] == '√')
+                {
+                    // La raíz cuadrada "√(" es un solo operador: se une al "√" ya agregado
+                    operandos[operandos.Count - 1] += caracter;
+                }
                 else
                 {
                     // Agregar el operando y el operador a la lista
@@ -89,15 +94,18 @@ namespace WindowsFormsApp1
                 else if (operandos[i] == "√(")
                 {
                     // Operador de raíz cuadrada
-                    double operando1 = Convert.ToDouble(operandos[i - 1]);
+                    double operando1 = Convert.ToDouble(operandos[i + 1]);
                     double result = Math.Sqrt(operando1);
-                    operandos[i - 1] = result.ToString();
+                    operandos[i] = result.ToString();
+                    operandos.RemoveAt(i + 1);
+                    if (i + 1 < operandos.Count && operandos[i + 1] == ")")
+                        operandos.RemoveAt(i + 1);
                 }
             }
 
             // Evaluar las sumas y restas
             resultado = Convert.ToDouble(operandos[0]);
-            for (int i = 1; i < operandos.Count; i += 2)
+            for (int i = 1; i + 1 < operandos.Count; i += 2)
             {
                 string operador = operandos[i];
                 double valor = Convert.ToDouble(operandos[i + 1]);

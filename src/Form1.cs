@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace WindowsFormsApp1
@@ -18,6 +19,8 @@ namespace WindowsFormsApp1
 
         public Form1()
         {
+            // Los números se leen y se escriben con punto decimal, como los pone el botón "."
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
             Text = "Calculadora científica";
             ClientSize = new Size(260, 245);
             pantalla.SetBounds(5, 5, 250, 20);
@@ -50,6 +53,7 @@ namespace WindowsFormsApp1
             {
                 case "C":
                     pantalla.Text = "";
+                    operacionPendiente = "";
                     break;
                 case "sin(":
                 case "cos(":

@@ -108,7 +108,7 @@ namespace WindowsFormsApp1
 
         public string calculaRaiz(string raiz)
         {
-            raiz = raiz.Substring(2);
+            raiz = raiz.Substring(2).TrimEnd(')');
             double n = double.Parse(raiz);
             double res = Math.Sqrt(n);
             string resM = res.ToString();

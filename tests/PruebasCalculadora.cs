@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using WindowsFormsApp1;
@@ -32,6 +33,7 @@ public class PruebasCalculadora
         Assert.Equal("10", Pulsar("3^+1", "="));
         Assert.Equal("200.1", Pulsar("200+10%", "="));
         Assert.Equal("7", Pulsar("-2*-3+1", "="));
+        Assert.Equal("5", Pulsar("5+", "="));
     }
 
     [Fact]
@@ -49,12 +51,15 @@ public class PruebasCalculadora
         Assert.Equal("9", Pulsar("3", "x²"));
         Assert.Equal("8", Pulsar("2", "x³"));
         Assert.Equal("1024", Pulsar("2", "x^y", "1", "0", "="));
+        Assert.Equal("5", Pulsar("2", "x^y", "C", "5", "="));
     }
 
     [Fact]
     public void Raices()
     {
         Assert.Equal("4", Pulsar("", "√(", "1", "6", "="));
+        Assert.Equal("3", Pulsar("", "√(", "9", ")", "="));
+        Assert.Equal("5", Pulsar("2+√(9)+0", "="));
         Assert.Equal("3", Pulsar("3", "x√y", "2", "7", "="));
     }
 
@@ -63,6 +68,14 @@ public class PruebasCalculadora
     {
         Assert.Equal("3", Pulsar("1000", "log"));
         Assert.Equal("4", Pulsar("2", "xlogy", "1", "0", "0", "="));
+    }
+
+    [Fact]
+    public void PuntoDecimalEnCualquierCultura()
+    {
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        Assert.Equal("5", Pulsar("2.5*2", "="));
+        Assert.Equal("6.25", Pulsar("2.5", "x²"));
     }
 
     [Fact]
