@@ -13,8 +13,8 @@ namespace WindowsFormsApp1
             {
                 textoActual = textoActual.Remove(0, 4);
                 textoActual = textoActual.Remove(textoActual.Length - 1, 1);
-                double numAEM = double.Parse(textoActual);
-                double res = Math.Sin(numAEM * (Math.PI / 180));
+                double grados = double.Parse(textoActual);
+                double res = Math.Sin(grados * (Math.PI / 180));
                 textoActual = res.ToString();
             }
             return textoActual;
@@ -26,8 +26,8 @@ namespace WindowsFormsApp1
             {
                 textoActual = textoActual.Remove(0, 4);
                 textoActual = textoActual.Remove(textoActual.Length - 1, 1);
-                double numAEM = double.Parse(textoActual);
-                double res = Math.Cos(numAEM * (Math.PI / 180));
+                double grados = double.Parse(textoActual);
+                double res = Math.Cos(grados * (Math.PI / 180));
                 textoActual = res.ToString();
             }
             return textoActual;
@@ -39,8 +39,8 @@ namespace WindowsFormsApp1
             {
                 textoActual = textoActual.Remove(0, 4);
                 textoActual = textoActual.Remove(textoActual.Length - 1, 1);
-                double numAEM = double.Parse(textoActual);
-                double res = Math.Tan(numAEM * (Math.PI / 180));
+                double grados = double.Parse(textoActual);
+                double res = Math.Tan(grados * (Math.PI / 180));
                 textoActual = res.ToString();
             }
             return textoActual;
